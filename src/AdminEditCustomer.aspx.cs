@@ -113,7 +113,8 @@ public class AdminEditCustomer : System.Web.UI.Page
                     BillingProfileId = int.Parse(BillingProfile.SelectedValue),
                     OperatorLoginId= operatorLogin.OperatorLoginId,
                     EmailAddress= EmailAddress.Text.Trim(),
-                    VATNumber = VATNumber.Text.Trim()
+                    VATNumber = VATNumber.Text.Trim(),
+                    PastelCode = PastelReference.Text.Trim()
                 };
 
                 db.Customers.Add(customer);

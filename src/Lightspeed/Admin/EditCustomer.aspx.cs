@@ -21,8 +21,8 @@ public partial class AdminEditCustomer : System.Web.UI.Page
             CustomerAddressText.Text = string.Format("{0}<br />{1}<br />{2} {3}<br />{4}",
                 c.AddressLine1,
                 c.AddressLine2,
-                c.City,
-                c.Postcode,
+                c.AddressCity,
+                c.AddressPostCode,
                 c.Country
                 );
             CustomerPhoneText.Text = c.TelephoneNumber;

@@ -1,0 +1,8 @@
+<%@ Application Language="C#" %>
+<%@ Import Namespace="System.Web.Routing" %>
+<script runat="server">
+    void Application_Start(object sender, EventArgs e)
+    {
+        RouteTable.Routes.MapPageRoute("admin-customer", "Admin/Customers/{customerId}", "~/Admin/EditCustomer.aspx");
+    }
+</script>
