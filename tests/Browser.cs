@@ -2,6 +2,9 @@ using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
 
+// Both sites share one database and one set of settings: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // A user's browser on one site: keeps its cookies, follows redirects and posts back the page's form.
 public class Browser
 {
@@ -36,7 +39,7 @@ public class Browser
         {
             var option = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
             if (!option.Success) option = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\"");
-            form[m.Groups[1].Value] = option.Groups[1].Value;
+            if (option.Success) form[m.Groups[1].Value] = option.Groups[1].Value;
         }
         var names = Regex.Matches(Html, " name=\"([^\"]+)\"").Select(m => m.Groups[1].Value).ToList();
         foreach (var (id, value) in fields)
