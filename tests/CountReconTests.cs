@@ -1,4 +1,4 @@
-// The CountRecon site's jobs (C1-C4): sign-in, customers and the compiled Settings page.
+// The CountRecon site's jobs (C1-C6): sign-in, customers, the compiled Settings page and the Pastel export.
 public class CountReconTests
 {
     readonly Browser browser = new Browser(Browser.CountRecon);
@@ -97,5 +97,83 @@ public class CountReconTests
 
         Assert.Contains($"value=\"{name}\"", browser.Get("/Admin/Settings.aspx"));
         Assert.Contains($"value=\"{name}\"", new Browser(Browser.Lightspeed).Get("/Admin/Settings.aspx"));
+    }
+
+    // Deliveries of March 2001 for two customers: on the start date, inside, without lines, late on the end date;
+    // and one on each side of the range. Returns the two customers' names.
+    static string[] MakeDeliveries()
+    {
+        Browser.Sql("DELETE FROM \"DeliveryLines\" WHERE \"DeliveryId\" IN (SELECT \"DeliveryId\" FROM \"Deliveries\" WHERE \"DateDelivered\" < '2001-05-01');" +
+            "DELETE FROM \"Deliveries\" WHERE \"DateDelivered\" < '2001-05-01'");
+        var names = new[] { Browser.Unique("Alpha"), Browser.Unique("Beta") };
+        var items = names.Select(n => Browser.Sql($"WITH c AS (INSERT INTO \"Customers\" (\"Name\", \"PastelCode\") VALUES ('{n}', 'P{n[0]}') RETURNING \"CustomerId\") " +
+            "INSERT INTO \"InventoryItemTypes\" (\"CustomerId\", \"Name\", \"InventoryItemTypeCategoryId\", \"InventoryItemTypeSizeId\") " +
+            "SELECT \"CustomerId\", 'Crate', 1, 1 FROM c RETURNING \"InventoryItemTypeId\"")).ToArray();
+        foreach (var (item, date, reference, quantities) in new[] { (0, "2001-02-28 23:59", "R0", "1"), (0, "2001-03-01 00:00", "R1", "2,3"),
+            (1, "2001-03-10 12:00", "R2", "4"), (0, "2001-03-15 12:00", "R3", ""), (1, "2001-03-31 23:30", "R4", "5"), (0, "2001-04-01 00:00", "R5", "6") })
+            Browser.Sql($"WITH d AS (INSERT INTO \"Deliveries\" SELECT gen_random_uuid(), \"CustomerId\", '{date}', '{reference}' FROM \"InventoryItemTypes\" " +
+                $"WHERE \"InventoryItemTypeId\" = {items[item]} RETURNING \"DeliveryId\") INSERT INTO \"DeliveryLines\" (\"DeliveryId\", \"InventoryItemTypeId\", \"Quantity\", \"UnitPrice\") " +
+                $"SELECT \"DeliveryId\", {items[item]}, q::int, 1.5 FROM d, unnest(string_to_array('{quantities}', ',')) q");
+        return names;
+    }
+
+    string ExportMarch2001(string button)
+    {
+        browser.SignIn("admin", "admin");
+        browser.Get("/Admin/Export.aspx");
+        return browser.Post(("StartDate", "2001-03-01"), ("EndDate", "2001-03-31"), (button, button));
+    }
+
+    [Fact]
+    public void Export_DownloadsOneDocumentPerDeliveryWithLinesFromTheStartThroughTheWholeEndDate()
+    {
+        MakeDeliveries();
+        browser.SignIn("admin", "admin");
+        var page = browser.Get("/Admin/Export.aspx");
+        Assert.Contains(DateTime.Now.AddDays(-30).ToString("MMMM d, yyyy", System.Globalization.CultureInfo.InvariantCulture), page);
+        Assert.Contains(DateTime.Now.ToString("MMMM d, yyyy", System.Globalization.CultureInfo.InvariantCulture), page);
+
+        var csv = ExportMarch2001("Export");
+
+        Assert.Equal("pastel.csv", browser.Response.Content.Headers.ContentDisposition.FileName.Trim('"'));
+        Assert.Equal(string.Join("\n", "Header,0,\"PA\",01/03/2001,\"R1\"", "Detail,2,1.50,\"Crate General Medium\"", "Detail,3,1.50,\"Crate General Medium\"",
+            "Header,1,\"PB\",10/03/2001,\"R2\"", "Detail,4,1.50,\"Crate General Medium\"",
+            "Header,2,\"PB\",31/03/2001,\"R4\"", "Detail,5,1.50,\"Crate General Medium\""), csv);
+    }
+
+    [Fact]
+    public void ExportLog_DownloadsTheLogSheetOfTheRange()
+    {
+        var names = MakeDeliveries();
+
+        var log = ExportMarch2001("ExportLog");
+
+        Assert.Equal("pastel_export_log.xls", browser.Response.Content.Headers.ContentDisposition.FileName.Trim('"'));
+        Assert.Equal(string.Join("\n", "Pastel export\t2001-03-01\t2001-03-31", "Date\tReference\tCustomer\tPastel Code",
+            $"01/03/2001\tR1\t{names[0]}\tPA", $"10/03/2001\tR2\t{names[1]}\tPB", $"31/03/2001\tR4\t{names[1]}\tPB", "Batches exported\t3"), log);
+    }
+
+    [Fact]
+    public void Export_AStartDateThatDoesNotParseDownloadsNothing()
+    {
+        MakeDeliveries();
+        browser.SignIn("admin", "admin");
+        browser.Get("/Admin/Export.aspx");
+
+        var html = browser.Post(("StartDate", "not a date"), ("EndDate", "2001-03-31"), ("Export", "Export"));
+
+        Assert.Null(browser.Response.Content.Headers.ContentDisposition);
+        Assert.Contains("<h1>Pastel Export</h1>", html);
+    }
+
+    [Fact]
+    public void Export_SendsTheTestUserBackToTheLoginPage()
+    {
+        Browser.Sql("INSERT INTO \"OperatorLogins\" (\"Username\", \"Password\", \"OperatorRoleId\") VALUES ('test@test.com', 'test', 2) ON CONFLICT DO NOTHING");
+        browser.SignIn("test@test.com", "test");
+
+        browser.Get("/Admin/Export.aspx");
+
+        Assert.Equal("/Login.aspx", browser.Response.RequestMessage.RequestUri.AbsolutePath);
     }
 }
