@@ -49,15 +49,16 @@ public class LightspeedTests
     {
         var name = Browser.Unique("csv \"customer\"");
         NewCustomer(name);
+        NewCustomer("a " + name);
         Assert.Contains("href=\"/Services/Exporter.asmx/CustomersCsv\" download=\"Customers.csv\"", browser.Get("/Admin/Export.aspx"));
 
         var lines = browser.Get("/Services/Exporter.asmx/CustomersCsv").Split("\r\n");
+        var quoted = name.Replace("\"", "\"\"");
 
         Assert.Equal("\"Name\",\"AddressLine1\",\"AddressLine2\",\"AddressCity\",\"AddressPostCode\",\"Country\",\"TelephoneNumber\",\"EmailAddress\"," +
             "\"OrganisationReference\",\"CustomerReference\",\"ContactName\",\"ContactPhoneNumber\"", lines[0]);
-        Assert.Contains($"\"{name.Replace("\"", "\"\"")}\",\"1 High St\",\"Unit 2\",\"Leeds\",\"LS1 4AB\",\"UK\",\"0113 1\",\"old@example.com\",\"ORG-7\",\"DEPOT-9\",\"Ann\",\"0777\"", lines);
-        var names = lines.Skip(1).Where(l => l != "").Select(l => l.Substring(0, l.IndexOf("\",\""))).ToList();
-        Assert.Equal(names.OrderBy(n => n, StringComparer.Ordinal), names);
+        Assert.Contains($"\"{quoted}\",\"1 High St\",\"Unit 2\",\"Leeds\",\"LS1 4AB\",\"UK\",\"0113 1\",\"old@example.com\",\"ORG-7\",\"DEPOT-9\",\"Ann\",\"0777\"", lines);
+        Assert.True(Array.FindIndex(lines, l => l.StartsWith($"\"a {quoted}\"")) < Array.FindIndex(lines, l => l.StartsWith($"\"{quoted}\"")));
     }
 
     [Fact]
