@@ -66,7 +66,8 @@ CREATE TABLE "DeliveryLines" (
     "UnitPrice" numeric(18,2) NOT NULL);
 
 INSERT INTO "OperatorRole" VALUES (1, 'Administrator'), (2, 'Operator');
-INSERT INTO "OperatorLogins" ("Username", "Password", "OperatorRoleId") VALUES ('admin', 'admin', 1);
+-- admin's password is admin, hashed as Common.OperatorLogin.HashPassword keeps it.
+INSERT INTO "OperatorLogins" ("Username", "Password", "OperatorRoleId") VALUES ('admin', '52VWI116T/l5fYzM75chd0WX6/u7qQBPKHqCXENTFmDmjaSK/W2+lI95ZDQ1q26Z', 1);
 INSERT INTO "CustomerRegions" ("Name") VALUES ('North');
 INSERT INTO "IssueFrequencies" ("Name") VALUES ('Monthly');
 INSERT INTO "Pricings" ("Name") VALUES ('Standard');

@@ -20,6 +20,7 @@ public class CountReconTests
     [Fact]
     public void SignIn_RefusesAWrongPassword()
     {
+        Assert.Equal("0", Browser.Sql("SELECT count(*) FROM \"OperatorLogins\" WHERE \"Password\" = \"Username\""));
         var html = browser.SignIn("admin", "wrong");
 
         Assert.Equal("/Login.aspx", browser.Response.RequestMessage.RequestUri.AbsolutePath);
@@ -169,11 +170,14 @@ public class CountReconTests
     [Fact]
     public void Export_SendsTheTestUserBackToTheLoginPage()
     {
-        Browser.Sql("INSERT INTO \"OperatorLogins\" (\"Username\", \"Password\", \"OperatorRoleId\") VALUES ('test@test.com', 'test', 2) ON CONFLICT DO NOTHING");
+        var lightspeed = new Browser(Browser.Lightspeed);
+        lightspeed.Get("/Admin/Operators.aspx");
+        lightspeed.Post(("Username", "test@test.com"), ("Password", "test"), ("NewOperator", "Create New Operator"));
         browser.SignIn("test@test.com", "test");
 
         browser.Get("/Admin/Export.aspx");
 
         Assert.Equal("/Login.aspx", browser.Response.RequestMessage.RequestUri.AbsolutePath);
+        Assert.Contains("RequireAuth=true", browser.Response.RequestMessage.RequestUri.Query);
     }
 }

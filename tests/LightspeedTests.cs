@@ -72,7 +72,7 @@ public class LightspeedTests
 
         Assert.Contains($"<td>{user}</td>", html);
         Assert.Contains(">Operator</a>", html);
-        Assert.Equal("2|secret", Browser.Sql($"SELECT concat_ws('|', \"OperatorRoleId\", \"Password\") FROM \"OperatorLogins\" WHERE \"Username\" = '{user}'"));
+        Assert.Equal("2|f", Browser.Sql($"SELECT concat_ws('|', \"OperatorRoleId\", \"Password\" LIKE '%secret%') FROM \"OperatorLogins\" WHERE \"Username\" = '{user}'"));
     }
 
     [Theory]

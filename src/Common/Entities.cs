@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
 
 namespace Common
 {
@@ -92,6 +94,33 @@ namespace Common
         public string Password { get; set; }
         public int OperatorRoleId { get; set; }
         public OperatorRole OperatorRole { get; set; }
+
+        // Password is kept as base64 of a random 16-byte salt and the 32-byte PBKDF2 (HMAC-SHA256, 10000 rounds) of the password.
+        public static string HashPassword(string password)
+        {
+            var salt = new byte[16];
+            using (var rng = RandomNumberGenerator.Create())
+                rng.GetBytes(salt);
+            return Convert.ToBase64String(salt.Concat(DeriveKey(password, salt)).ToArray());
+        }
+
+        public static bool VerifyPassword(string password, string hash)
+        {
+            if (hash == null || hash.Length != 64)
+                return false;
+            var stored = Convert.FromBase64String(hash);
+            var key = DeriveKey(password, stored.Take(16).ToArray());
+            var diff = 0;
+            for (var i = 0; i < 32; i++)
+                diff |= key[i] ^ stored[16 + i];
+            return diff == 0;
+        }
+
+        private static byte[] DeriveKey(string password, byte[] salt)
+        {
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+                return pbkdf2.GetBytes(32);
+        }
     }
 
     public class OperatorRole

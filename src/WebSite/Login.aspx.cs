@@ -10,7 +10,7 @@ public partial class LoginPage : System.Web.UI.Page
     {
         using (var d = new DataModel())
         {
-            e.Authenticated = d.OperatorLogins.Any(o => o.Username == SignIn.UserName && o.Password == SignIn.Password);
+            e.Authenticated = d.OperatorLogins.Where(o => o.Username == SignIn.UserName).AsEnumerable().Any(o => OperatorLogin.VerifyPassword(SignIn.Password, o.Password));
         }
     }
 }

@@ -44,7 +44,7 @@ public partial class AdminOperators : System.Web.UI.Page
 
                 d.OperatorLogins.Add(new OperatorLogin { 
                     Username = Username.Text, 
-                    Password = Password.Text, 
+                    Password = OperatorLogin.HashPassword(Password.Text), 
                     OperatorRoleId = 2 
                 });
 
