@@ -17,33 +17,33 @@ namespace Admin
             if (IsPostBack)
                 return;
 
-            CompanyNameText.Text = global::Common.Settings.CompanyName;
-            CompanyAddressText.Text = global::Common.Settings.CompanyAddress;
-            CompanyPhoneText.Text = global::Common.Settings.CompanyPhone;
-            CompanyEmailText.Text = global::Common.Settings.CompanyEmail;
-            CompanyVATNumberText.Text = global::Common.Settings.CompanyVatNumber;
-            ServiceUrlText.Text = global::Common.Settings.ServiceUrl;
-            EmailSubjectCountReconIssueText.Text = global::Common.Settings.EmailSubjectCountReconIssue;
-            EmailBodyCountReconIssueText.Text = global::Common.Settings.EmailBodyCountReconIssue;
-            EmailSubjectCondemnIssue.Text = global::Common.Settings.EmailSubjectCondemnIssue;
-            EmailBodyCondemnIssue.Text = global::Common.Settings.EmailBodyCondemnIssue;
+            CompanyNameText.Text = Settings.CompanyName;
+            CompanyAddressText.Text = Settings.CompanyAddress;
+            CompanyPhoneText.Text = Settings.CompanyPhone;
+            CompanyEmailText.Text = Settings.CompanyEmail;
+            CompanyVATNumberText.Text = Settings.CompanyVatNumber;
+            ServiceUrlText.Text = Settings.ServiceUrl;
+            EmailSubjectCountReconIssueText.Text = Settings.EmailSubjectCountReconIssue;
+            EmailBodyCountReconIssueText.Text = Settings.EmailBodyCountReconIssue;
+            EmailSubjectCondemnIssue.Text = Settings.EmailSubjectCondemnIssue;
+            EmailBodyCondemnIssue.Text = Settings.EmailBodyCondemnIssue;
         }
 
         protected void SaveButton_Click(object sender, EventArgs e)
         {
             Trace.Warn("Saved...");
-            global::Common.Settings.CompanyName = CompanyNameText.Text;
-            global::Common.Settings.CompanyAddress = CompanyAddressText.Text;
-            global::Common.Settings.CompanyPhone = CompanyPhoneText.Text;
-            global::Common.Settings.CompanyEmail = CompanyEmailText.Text;
-            global::Common.Settings.CompanyVatNumber = CompanyVATNumberText.Text;
+            Settings.CompanyName = CompanyNameText.Text;
+            Settings.CompanyAddress = CompanyAddressText.Text;
+            Settings.CompanyPhone = CompanyPhoneText.Text;
+            Settings.CompanyEmail = CompanyEmailText.Text;
+            Settings.CompanyVatNumber = CompanyVATNumberText.Text;
 
-            global::Common.Settings.ServiceUrl = ServiceUrlText.Text;
+            Settings.ServiceUrl = ServiceUrlText.Text;
 
-            global::Common.Settings.EmailSubjectCountReconIssue = EmailSubjectCountReconIssueText.Text;
-            global::Common.Settings.EmailBodyCountReconIssue = EmailBodyCountReconIssueText.Text;
-            global::Common.Settings.EmailSubjectCondemnIssue = EmailSubjectCondemnIssue.Text;
-            global::Common.Settings.EmailBodyCondemnIssue = EmailBodyCondemnIssue.Text;
+            Settings.EmailSubjectCountReconIssue = EmailSubjectCountReconIssueText.Text;
+            Settings.EmailBodyCountReconIssue = EmailBodyCountReconIssueText.Text;
+            Settings.EmailSubjectCondemnIssue = EmailSubjectCondemnIssue.Text;
+            Settings.EmailBodyCondemnIssue = EmailBodyCondemnIssue.Text;
         }
     }
 }
