@@ -54,7 +54,7 @@ public class AdminExport : System.Web.UI.Page
 
         using (var db = new Common.DataModel())
         {
-            List<GetDispatchesReadyToExport_Result> invoices = db.GetDispatchesReadyToExport(StartDate.Value.ToString(), EndDate.Value.ToString()).ToList();
+            List<GetDispatchesReadyToExport_Result> invoices = db.GetDispatchesReadyToExport(StartDate.Value, EndDate.Value).ToList();
 
             Trace.Warn("invoices.Count", invoices.Count.ToString());
 
@@ -95,7 +95,7 @@ public class AdminExport : System.Web.UI.Page
         using (var db = new Common.DataModel())
         {
             
-            List<GetDispatchesReadyToExport_Result> invoices = db.GetDispatchesReadyToExport(StartDate.Value.ToString(), EndDate.Value.ToString()).ToList();
+            List<GetDispatchesReadyToExport_Result> invoices = db.GetDispatchesReadyToExport(StartDate.Value, EndDate.Value).ToList();
             
             if (invoices.Count > 0){
             
@@ -116,7 +116,7 @@ public class AdminExport : System.Web.UI.Page
 
                 if (csvFileData.Count > 0)
                 {
-                    toWrite = PastelExport.createPastelExportLog(batchNumber, StartDate.Value.ToString(), EndDate.Value.ToString());
+                    toWrite = PastelExport.createPastelExportLog(batchNumber, StartDate.Value, EndDate.Value);
                     Response.ContentType = "application/ms-excel";
                     Response.AddHeader("content-disposition", "attachment; filename=\"pastel_export_log.xls\"");
                     Response.Write(string.Join("\n", toWrite));
