@@ -1,4 +1,4 @@
-// The CountRecon site's jobs (C1-C6): sign-in, customers, the compiled Settings page and the Pastel export.
+// The CountRecon site's jobs: sign-in, customers, the compiled Settings page and the Pastel export.
 public class CountReconTests
 {
     readonly Browser browser = new Browser(Browser.CountRecon);

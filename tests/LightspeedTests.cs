@@ -1,4 +1,4 @@
-// The Lightspeed admin site's jobs (L1-L5).
+// The Lightspeed admin site's jobs: customers, a customer's details, the customers CSV, operators and settings.
 public class LightspeedTests
 {
     readonly Browser browser = new Browser(Browser.Lightspeed);
